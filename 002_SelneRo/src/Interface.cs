@@ -1,0 +1,9 @@
+namespace SelneRo
+{
+    /// <summary>
+    /// Declares no members and is visible only inside this assembly.
+    /// </summary>
+    internal class Interface
+    {
+    }
+}

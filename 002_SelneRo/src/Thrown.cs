@@ -1,0 +1,10 @@
+namespace SelneRo
+{
+    /// <summary>
+    /// Melee weapon with an added Range.
+    /// </summary>
+    public class Thrown : Melee
+    {
+        public int Range { get; set; }
+    }
+}
