@@ -1,4 +1,4 @@
-namespace QRCharApp.Properties {
+namespace SelneRo.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -9,7 +9,7 @@ namespace QRCharApp.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
+    internal partial class Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -223,6 +223,686 @@ namespace QRCharApp.Properties {
         internal static System.Drawing.Bitmap Untitled {
             get {
                 object obj = ResourceManager.GetObject("Untitled", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap AdobeStock_551526158 {
+            get {
+                object obj = ResourceManager.GetObject("AdobeStock_551526158", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap AdobeStock_557891146_Preview {
+            get {
+                object obj = ResourceManager.GetObject("AdobeStock_557891146_Preview", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap AdobeStock_563197317 {
+            get {
+                object obj = ResourceManager.GetObject("AdobeStock_563197317", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap AdobeStock_571448563 {
+            get {
+                object obj = ResourceManager.GetObject("AdobeStock_571448563", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap ArcaneArtificer {
+            get {
+                object obj = ResourceManager.GetObject("ArcaneArtificer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Barbarian {
+            get {
+                object obj = ResourceManager.GetObject("Barbarian", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Bard {
+            get {
+                object obj = ResourceManager.GetObject("Bard", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap BotTech {
+            get {
+                object obj = ResourceManager.GetObject("BotTech", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] CSheet {
+            get {
+                object obj = ResourceManager.GetObject("CSheet", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Doctor {
+            get {
+                object obj = ResourceManager.GetObject("Doctor", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Druid {
+            get {
+                object obj = ResourceManager.GetObject("Druid", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Elementalist {
+            get {
+                object obj = ResourceManager.GetObject("Elementalist", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap FieldMedic {
+            get {
+                object obj = ResourceManager.GetObject("FieldMedic", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Journeyman {
+            get {
+                object obj = ResourceManager.GetObject("Journeyman", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Mage {
+            get {
+                object obj = ResourceManager.GetObject("Mage", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Magician {
+            get {
+                object obj = ResourceManager.GetObject("Magician", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Mr__T {
+            get {
+                object obj = ResourceManager.GetObject("Mr__T", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap PoliceOfficer {
+            get {
+                object obj = ResourceManager.GetObject("PoliceOfficer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Prepper {
+            get {
+                object obj = ResourceManager.GetObject("Prepper", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Ranger {
+            get {
+                object obj = ResourceManager.GetObject("Ranger", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap RenvoZo {
+            get {
+                object obj = ResourceManager.GetObject("RenvoZo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Rogue {
+            get {
+                object obj = ResourceManager.GetObject("Rogue", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Scientist {
+            get {
+                object obj = ResourceManager.GetObject("Scientist", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Siren {
+            get {
+                object obj = ResourceManager.GetObject("Siren", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Soldier {
+            get {
+                object obj = ResourceManager.GetObject("Soldier", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Witch {
+            get {
+                object obj = ResourceManager.GetObject("Witch", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap celebrity {
+            get {
+                object obj = ResourceManager.GetObject("celebrity", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap cleric {
+            get {
+                object obj = ResourceManager.GetObject("cleric", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap illusionist {
+            get {
+                object obj = ResourceManager.GetObject("illusionist", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Doctor_Who_Time_Lord_painting_287b2381_a657_4b0e_9721_82c20bda6983 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Doctor_Who_Time_Lord_painting_287b2381_a657_4b0e_9721_82c20bda6983", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Doctor_Who_Time_Lord_painting_cc659623_cbbf_445d_90b7_96df5c8e852a {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Doctor_Who_Time_Lord_painting_cc659623_cbbf_445d_90b7_96df5c8e852a", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Doctor_Who_Time_Lord_painting_cd4e7441_7e9a_4471_aec2_a39159f64d3e {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Doctor_Who_Time_Lord_painting_cd4e7441_7e9a_4471_aec2_a39159f64d3e", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Dragon_Man_with_wings_dressed_as_a_Arcane_Artificer_6901962b_bbcb_43ca_b158_f939eee72375 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Dragon_Man_with_wings_dressed_as_a_Arcane_Artificer_6901962b_bbcb_43ca_b158_f939eee72375", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Dragon_Man_with_wings_dressed_as_a_Arcane_Artificer_975ea3d3_e3ba_4743_8333_e2b7665df819 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Dragon_Man_with_wings_dressed_as_a_Arcane_Artificer_975ea3d3_e3ba_4743_8333_e2b7665df819", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Dragon_Man_with_wings_dressed_as_a_Arcane_Artificer_e271eccc_9304_4129_afe9_2c54c8390ae0 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Dragon_Man_with_wings_dressed_as_a_Arcane_Artificer_e271eccc_9304_4129_afe9_2c54c8390ae0", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Dragon_man_Medical_Doctor_with_wings_67863032_ea07_4039_af3e_35ec27521168 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Dragon_man_Medical_Doctor_with_wings_67863032_ea07_4039_af3e_35ec27521168", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Dragon_man_Medical_Doctor_with_wings_74d2b083_6985_49c2_80c9_8ab2be21cdf3 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Dragon_man_Medical_Doctor_with_wings_74d2b083_6985_49c2_80c9_8ab2be21cdf3", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Dragon_man_Medical_Doctor_with_wings_yellow_eyes_grey_sk_ffa2ba88_a82e_4ed3_ab41_02ad9a745d45 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Dragon_man_Medical_Doctor_with_wings_yellow_eyes_grey_sk_ffa2ba88_a82e_4ed3_ab41_02ad9a745d45", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Gargoyle_Police_officer_with_yellow_eyes_8d878532_e28e_489c_b9a5_cdcef44ae67c {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Gargoyle_Police_officer_with_yellow_eyes_8d878532_e28e_489c_b9a5_cdcef44ae67c", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Gargoyle_Police_officer_with_yellow_eyes_a51f5b1d_e6d4_4e19_b710_e3e5bc43103b {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Gargoyle_Police_officer_with_yellow_eyes_a51f5b1d_e6d4_4e19_b710_e3e5bc43103b", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_Modern_fantasy_Male_Elf_with_Pointed_ears_Blonde_Hair_dr_42a3949b_be0c_4b36_80d4_93b36b39e38b {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_Modern_fantasy_Male_Elf_with_Pointed_ears_Blonde_Hair_dr_42a3949b_be0c_4b36_80d4_93b36b39e38b", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_black_cat_dressed_as_an_elementalist_2ec33637_d6d8_44ff_a835_23091b829bb9 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_black_cat_dressed_as_an_elementalist_2ec33637_d6d8_44ff_a835_23091b829bb9", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_black_cat_dressed_as_an_elementalist_79241fa5_387f_420a_9da9_3a3bdde2c092 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_black_cat_dressed_as_an_elementalist_79241fa5_387f_420a_9da9_3a3bdde2c092", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_black_cat_dressed_as_an_elementalist_cd9abd83_25ca_4a1f_a305_cc60e23646ac {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_black_cat_dressed_as_an_elementalist_cd9abd83_25ca_4a1f_a305_cc60e23646ac", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_black_cat_dressed_as_an_elementalist_e9288b28_c17d_433a_a2ba_d4ecb3f6ea28 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_black_cat_dressed_as_an_elementalist_e9288b28_c17d_433a_a2ba_d4ecb3f6ea28", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_fantasy_Draconian_Warrior_568876b7_08f2_474e_8f67_d419301e4957 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_fantasy_Draconian_Warrior_568876b7_08f2_474e_8f67_d419301e4957", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_fantasy_boar_man_Working_on_Robot_e73c96b7_cfc0_49b1_b3b6_b29d16c21995 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_fantasy_boar_man_Working_on_Robot_e73c96b7_cfc0_49b1_b3b6_b29d16c21995", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_fantasy_half_elf_ranger_with_drawing_his_bow_820bf170_651c_41fc_8ce8_f7d1d79e92ab {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_fantasy_half_elf_ranger_with_drawing_his_bow_820bf170_651c_41fc_8ce8_f7d1d79e92ab", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_fantasy_half_elf_ranger_with_drawing_his_bow_b1af19c4_d181_4c4b_bf47_702cc9bd5a7e {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_fantasy_half_elf_ranger_with_drawing_his_bow_b1af19c4_d181_4c4b_bf47_702cc9bd5a7e", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_fantasy_half_elf_ranger_with_drawing_his_bow_b234bb72_ea8b_402c_97d7_3d1a63d014a6 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_fantasy_half_elf_ranger_with_drawing_his_bow_b234bb72_ea8b_402c_97d7_3d1a63d014a6", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_fantasy_half_elf_ranger_with_drawing_his_bow_d70c4bf1_a58e_42aa_9d28_cad35df2824a {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_fantasy_half_elf_ranger_with_drawing_his_bow_d70c4bf1_a58e_42aa_9d28_cad35df2824a", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap obvinex_marine_sniper_024281a9_44d7_42e6_ab5c_7a1253da8997 {
+            get {
+                object obj = ResourceManager.GetObject("obvinex_marine_sniper_024281a9_44d7_42e6_ab5c_7a1253da8997", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap razor_back_engineer_2 {
+            get {
+                object obj = ResourceManager.GetObject("razor_back_engineer_2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap razorback_engineer {
+            get {
+                object obj = ResourceManager.GetObject("razorback_engineer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_Female_Half_Elf_Space_Pilot_cad1141d_53ee_46de_b1f5_243a8e2f46da {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_Female_Half_Elf_Space_Pilot_cad1141d_53ee_46de_b1f5_243a8e2f46da", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_Female_delta_force_soldier_with_blonde_hair_weari_d8dd0982_9dcc_4a59_ab8f_903117346a0a {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_Female_delta_force_soldier_with_blonde_hair_weari_d8dd0982_9dcc_4a59_ab8f_903117346a0a", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_fantasy_Ant_dressed_as_a_Eningeer_5c913362_236d_4291_acef_dc6afe13f4b5 {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_fantasy_Ant_dressed_as_a_Eningeer_5c913362_236d_4291_acef_dc6afe13f4b5", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_fantasy_middle_aged_retired_hitman_with_shotgun_617427d6_8e61_4b00_854c_81e3362f9138 {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_fantasy_middle_aged_retired_hitman_with_shotgun_617427d6_8e61_4b00_854c_81e3362f9138", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_fantasy_sci_fi_mix_half_elf_male_Druid_7fa0e49f_cf2c_476f_b405_69a7ab877e9b {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_fantasy_sci_fi_mix_half_elf_male_Druid_7fa0e49f_cf2c_476f_b405_69a7ab877e9b", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_femal_human_rogue_with_a_short_bow_and_leather_ar_2aacaacf_3bcb_422b_be82_c28c7706ddb8 {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_femal_human_rogue_with_a_short_bow_and_leather_ar_2aacaacf_3bcb_422b_be82_c28c7706ddb8", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_half_elf_druid_wearing_studded_leather_armor_with_3153fd6f_9955_4091_af6c_9e6b194dcc83 {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_half_elf_druid_wearing_studded_leather_armor_with_3153fd6f_9955_4091_af6c_9e6b194dcc83", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_hispanic_delta_force_soldier_wearing_his_vest_ove_bde67295_c0a0_4880_80b0_b067aa6f9e11 {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_hispanic_delta_force_soldier_wearing_his_vest_ove_bde67295_c0a0_4880_80b0_b067aa6f9e11", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_humanoid_feral_hog_hitman_in_a_suit_with_large_tu_6dd162e1_d452_4021_9b1d_1864cc9e4511 {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_humanoid_feral_hog_hitman_in_a_suit_with_large_tu_6dd162e1_d452_4021_9b1d_1864cc9e4511", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_male_elf_mage_dressed_in_leather_and_carrying_a_s_3b2f73dd_5c99_49b3_8236_8536f44b205d {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_male_elf_mage_dressed_in_leather_and_carrying_a_s_3b2f73dd_5c99_49b3_8236_8536f44b205d", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_sexy_female_high_elf_doctor_Sci_fi___ar_916_1 {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_sexy_female_high_elf_doctor_Sci_fi___ar_916_1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap renmeza_sexy_female_high_elf_doctor_Sci_fi___ar_916_2 {
+            get {
+                object obj = ResourceManager.GetObject("renmeza_sexy_female_high_elf_doctor_Sci_fi___ar_916_2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap starship_Captain {
+            get {
+                object obj = ResourceManager.GetObject("starship_Captain", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap witchdoctor {
+            get {
+                object obj = ResourceManager.GetObject("witchdoctor", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -13,7 +13,7 @@ namespace SelneRo {
     /// Most requests build their address as ftpServer + "/" + path and use the fixed username and
     /// password.
     /// </summary>
-    public static class FtpUtility {
+    public static partial class FtpUtility {
         // Define the FTP server and credentials
         private static string ftpServer = "ftp://203.0.113.10/downloads/";
         private static string username = "Administrator";
@@ -276,7 +276,7 @@ namespace SelneRo {
         /// <summary>
         /// Overwrites the file, relative to the current working directory.
         /// </summary>
-        private static void CreateOrUpdateIndexFile(List<string> fileNames, string localIndexPath) {
+        public static void CreateOrUpdateIndexFile(List<string> fileNames, string localIndexPath) {
             string json = JsonConvert.SerializeObject(fileNames, Formatting.Indented);
             File.WriteAllText(localIndexPath, json);
         }

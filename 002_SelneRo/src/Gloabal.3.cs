@@ -39,6 +39,44 @@ namespace SelneRo
         }
         public enum MoralType { GOOD, SELFISH, EVIL }
         public enum WEAPONTYPE { MELEE, RANGED}
+        /// <summary>
+        /// Positions of the weapons in PrimativeRanged.
+        /// </summary>
+        public enum RangedName
+        {
+            BelloSafety,
+            FourtyCalPistol,
+            HunterSMG,
+            VarminterSMG,
+            MakkoAssaultRifle,
+            Pyrrhic308Sniper,
+            NSNightStar,
+            M417ShotCannon,
+            SilverSprites12g,
+            SilverSprites10g,
+            NightSentinad12g
+        }
+        /// <summary>
+        /// Positions of the rounds in PrimativeAmmo.
+        /// </summary>
+        public enum AmmoName
+        {
+            None,
+            Subsonic,
+            CorruptVlad,
+            Flashbang,
+            APDS,
+            HollowPoint,
+            AntiMatter,
+            Tranqdart,
+            Gel,
+            DragonBreath,
+            Halfsies,
+            BattleFoam,
+            JuicedUsed,
+            ThunderbolT,
+            Chummerball
+        }
 
         public static class ResourcesHelper
         {

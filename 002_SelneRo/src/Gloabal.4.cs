@@ -1,32 +1,13 @@
-using iText.Forms.Actions.Javascript;
-using iText.IO.Exceptions;
 using iText.Kernel.Pdf;
 using iText.Forms;
-using iText.Kernel.Pdf.Layer;
-using iText.Kernel.Pdf.Xobject;
 using iText.Forms.Fields;
-using iText.Forms.Fields.Merging.Radiobuttons;
-using iText.Forms.Xfdf;
-using iText.IO.Image;
-using iText.IO.Source;
-using iText.IO.Util;
-using iText.Kernel.Exceptions;
-using iText.Kernel.Pdf.Collection;
-using iText.Kernel.Pdf.Filespec;
-using iText.Kernel.Pdf.Tagging;
-using iText.Kernel.Pdf.WrapperClasses;
-using iText.Kernel.Utils.Objectpathitems;
-using iText.Kernel.XMP;
 using System.Drawing;
 using System.Reflection;
-using iText.Kernel.Font;
-using iText.IO.Font.Constants;
 using Newtonsoft.Json;
 using Microsoft.Win32;
 using System.Management;
 using System.Diagnostics;
 using SelneRo;
-using iText.Forms.Form.Element;
 
 
 namespace SelneRo
@@ -334,7 +315,7 @@ namespace SelneRo
                         // example, the second secondary of the third main goes to "Specialization
                         // 3-2" and "% 3c". A secondary listed before any main skill gets main
                         // number 0.
-                        if (character.Skills[i].skillType == Skills.SkillType.Main)
+                        if (character.Skills[i].skillType == Skills.SkillType.Primary)
                         {
                             // Resetting here limits secondaries per main skill, not per character.
                             numspec = 1;

@@ -197,6 +197,7 @@ namespace SelneRo
         public static List<Thrown> Grenades;
         public static List<Ammo> Specialty;
         public static List<Ammo> ModernAmmo;
+        public static List<Ammo> FutureAmmo;
         public static List<Ammo> Explosives;
         public static List<WeaponMod> WeaponMods;
         public static List<Melee> NaturalWeapons;

@@ -65,6 +65,8 @@ namespace SelneRo
 
         public AttType attType { get; set; }
 
+        public Skills? preReq { get; set; }
+
         /// <summary>
         /// Calculates the skill percentage based upon Traits.
         /// Currently any attribute that applies gets added instead of just the skillType mattering.

@@ -9,6 +9,15 @@ namespace SelneRo
     public class Species
     {
         /// <summary>
+        /// Used by the JSON deserializers; it leaves every property at its default, so strings and
+        /// lists start null.
+        /// </summary>
+        public Species()
+        {
+
+
+        }
+        /// <summary>
         /// Sets only the fields below. LPoffset, SpeedMovement, the armor slots and SpeciesWeapon
         /// keep their defaults (0 or null) until set separately. Perks and flaws keep the list
         /// references passed in.
