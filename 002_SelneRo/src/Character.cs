@@ -207,7 +207,8 @@ public class Character
 
     public void AddSkill(Skills newskill)
     {
-      
+        Skills ??= new List<Skills>();
+        Skills.Add(newskill);
     }
     /// <summary>
     /// Rebuilds the labels from the current Species and Background, substituting the same default

@@ -160,6 +160,8 @@ public static partial class Gloabal
         speciesIndex = 0;
         InitBackgrounds();
         InitPrimRanged();
+        InitModernRanged();
+        InitFutureRanged();
         InitGear();
     }
     /// <summary>

@@ -203,6 +203,58 @@ namespace SelneRo
         public static List<Melee> NaturalWeapons;
 
         /// <summary>
+        /// Fills the catalogues that the Init* methods index. Entries the code names (skill
+        /// families, ranged weapons, ammo) carry that name; the rest a plain name by group and
+        /// number.
+        /// </summary>
+        static Gloabal()
+        {
+            Head = new List<Armor>();
+            Torso = new List<Armor>();
+            ArmLeg = new List<Armor>();
+            Head_Ancient_Arm = ArmorList("Ancient Head", Armor.LOCATION.HELMET, Armor.Categories.ANCIENT);
+            Torso_Ancient_Arm = ArmorList("Ancient Torso", Armor.LOCATION.TORSO, Armor.Categories.ANCIENT);
+            ArmLeg_Ancient_Arm = ArmorList("Ancient Arms/Legs", Armor.LOCATION.ARMSLEGS, Armor.Categories.ANCIENT);
+            Head_Modern_Arm = ArmorList("Modern Head", Armor.LOCATION.HELMET, Armor.Categories.MODERN);
+            Torso_Modern_Arm = ArmorList("Modern Torso", Armor.LOCATION.TORSO, Armor.Categories.MODERN);
+            ArmLeg_Modern_Arm = ArmorList("Modern Arms/Legs", Armor.LOCATION.ARMSLEGS, Armor.Categories.MODERN);
+            Head_Future_Arm = ArmorList("Future Head", Armor.LOCATION.HELMET, Armor.Categories.FUTURE);
+            Torso_Future_Arm = ArmorList("Future Torso", Armor.LOCATION.TORSO, Armor.Categories.FUTURE);
+            ArmLeg_Future_Arm = ArmorList("Future Arms/Legs", Armor.LOCATION.ARMSLEGS, Armor.Categories.FUTURE);
+
+            int[] perkCounts = { 13, 4, 23, 54, 23, 12, 1, 0 };
+            PerksNames = perkCounts.Select((count, group) => Numbered(((PERKTYPE)group).ToString(), count)
+                .Select(name => new Traits(name, TraitType.EDGE)).ToList()).ToArray();
+
+            PrimarySkills = Enum.GetNames<SKILLPRIMARY>().Select(name => new Skills(name, Skills.SkillType.Primary, Skills.AttType.NONE)).ToList();
+            int[] secondaryCounts = { 0, 2, 0, 0, 0, 0, 3, 0, 2, 1, 4, 0, 0, 0, 0, 0, 0, 4, 5, 0, 0, 2, 4, 8 };
+            SecondarySkills = secondaryCounts.Select((count, primary) => Numbered(PrimarySkills[primary].Name, count)
+                .Select(name => new Skills(name, Skills.SkillType.Secondary, Skills.AttType.NONE)).ToList()).ToArray();
+
+            Equipment = Numbered("Gear", 53).Select(name => new Gear(name)).ToList();
+
+            PrimativeRanged = Enum.GetNames<RangedName>().Select(name => new Ranged { Name = name }).ToList();
+            PrimativeAmmo = Enum.GetNames<AmmoName>().Select(AmmoNamed).ToList();
+            ModernRanged = Numbered("Modern Ranged", 28).Select(name => new Ranged { Name = name }).ToList();
+            ModernAmmo = Numbered("Modern Ammo", 33).Select(AmmoNamed).ToList();
+            FutureRanged = Numbered("Future Ranged", 13).Select(name => new Ranged { Name = name }).ToList();
+            FutureAmmo = Numbered("Future Ammo", 22).Select(AmmoNamed).ToList();
+
+            DICE = Enumerable.Range(0, 10).Select(index => "d" + GetDICEValue(index)).ToArray();
+            // The machine this runs on, which FtpUtility.MoveFile names its backups after.
+            ComputerNames = new[] { Environment.MachineName };
+            DevIndex = 0;
+        }
+
+        private static IEnumerable<string> Numbered(string group, int count) =>
+            Enumerable.Range(1, count).Select(number => group + " " + number);
+
+        private static List<Armor> ArmorList(string name, Armor.LOCATION location, Armor.Categories category) =>
+            new List<Armor> { new Armor(name + " 1", location, 0, category, Armor.PROTECTION.LIGHT, 0, 0, 0, 0, 0, "", "") };
+
+        private static Ammo AmmoNamed(string name) => new Ammo(name, 0, "") { damage = new List<Damage>() };
+
+        /// <summary>
         /// Builds every playable background. PerksNames, PrimarySkills and SecondarySkills must
         /// already be filled before this is called. The Init* methods index into them at fixed
         /// positions, so an empty or shorter catalogue throws instead of returning fewer choices.
