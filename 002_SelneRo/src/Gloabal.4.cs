@@ -375,7 +375,7 @@ namespace SelneRo
 
                     for (int i = 0; i < character.weapons.Count; i++)
                     {
-                        if (character.weapons[i] is Melee)
+                        if (character.weapons[i] is Melee and not Thrown)
                         {
                             Melee temps = (Melee)character.weapons[i];
                             form.GetField("Weapon " + (i + 1).ToString()).SetValue(temps.Name);

@@ -240,6 +240,12 @@ namespace SelneRo
             FutureRanged = Numbered("Future Ranged", 13).Select(name => new Ranged { Name = name }).ToList();
             FutureAmmo = Numbered("Future Ammo", 22).Select(AmmoNamed).ToList();
 
+            // The character sheet's perk, flaw, species perk and species flaw fields.
+            pdfperks = Numbered("Perk", 10).ToArray();
+            pdfflaws = Numbered("Flaw", 5).ToArray();
+            pdfspecperks = Numbered("Species Perk", 5).ToArray();
+            pdfspecflaws = Numbered("Species Flaw", 3).ToArray();
+
             DICE = Enumerable.Range(0, 10).Select(index => "d" + GetDICEValue(index)).ToArray();
             // The machine this runs on, which FtpUtility.MoveFile names its backups after.
             ComputerNames = new[] { Environment.MachineName };
