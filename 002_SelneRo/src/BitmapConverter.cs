@@ -6,7 +6,7 @@ public class BitmapConverter : JsonConverter
 {
     public override bool CanConvert(Type objectType)
     {
-        return objectType == typeof(Bitmap);
+        return objectType == typeof(Bitmap) || objectType == typeof(Image);
     }
 
     public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)

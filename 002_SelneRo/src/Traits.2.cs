@@ -46,6 +46,7 @@ namespace SelneRo
         /// <param name="description"></param>
         /// <param name="effTypes"></param>
         [Newtonsoft.Json.JsonConstructorAttribute]
+        [System.Text.Json.Serialization.JsonConstructor]
         public Traits(string name, TraitType type, List<TraitEffects> effects, string description, List<string> effTypes)
         {
             // Newtonsoft builds Traits through this constructor when TraitsConverter is not
