@@ -9,7 +9,7 @@ namespace SelneRo
 {
     public static partial class FtpUtility
     {
-        static string WebServer = "http://content.example/downloads";
+        static string WebServer = Environment.GetEnvironmentVariable("SELNERO_WEB_SERVER") ?? "http://content.example/downloads";
 
         // Create list of all the images in the folder and save the list as Json file
         public static bool CreateJsonOfImagesOnFtp(string directory)
@@ -184,7 +184,7 @@ namespace SelneRo
                 if (newSpecies)
                 {
                     string indexPath = $"LocalBackgroundsIndex.json";
-                    string downloadfile = DownloadIndexFile($"http://content.example/downloads/{indexPath}");
+                    string downloadfile = DownloadIndexFile($"{WebServer}/{indexPath}");
                     var speciesLst = JsonConvert.DeserializeObject<List<string>>(downloadfile);
                     speciesLst.Add(fileName);
                     UpdateIndexFile(speciesLst, indexPath, username, password);

@@ -15,7 +15,7 @@ namespace SelneRo {
     /// </summary>
     public static partial class FtpUtility {
         // Define the FTP server and credentials
-        private static string ftpServer = "ftp://203.0.113.10/downloads/";
+        private static string ftpServer = Environment.GetEnvironmentVariable("SELNERO_FTP_SERVER") ?? "ftp://203.0.113.10/downloads/";
         private static string username = "Administrator";
         private static string password = "<ftp-password>"; 
 
@@ -147,7 +147,7 @@ namespace SelneRo {
                     MoveFile(ftpFolderPath, "Species/Backup", fileName);
                 } else {
                     string localIndexFileName = "LocalSpeciesIndex.json";
-                    string localIndexPath = $"http://realmfiles.example/downloads/{localIndexFileName}";
+                    string localIndexPath = $"{WebServer}/{localIndexFileName}";
                     // If the index cannot be fetched, the resulting exception is caught below and
                     // nothing is uploaded.
                     List<string> existingFileList = JsonConvert.DeserializeObject<List<string>>(DownloadIndexFile(localIndexPath));
@@ -172,7 +172,7 @@ namespace SelneRo {
         /// </summary>
         public static void RemoveSpeciesIndex(string species) {
             string localIndexFileName = $"LocalSpeciesIndex.json";
-            string localIndexPath = $"http://realmfiles.example/downloads/{localIndexFileName}";
+            string localIndexPath = $"{WebServer}/{localIndexFileName}";
             List<string> existingFileList = JsonConvert.DeserializeObject<List<string>>(DownloadIndexFile(localIndexPath));
             existingFileList.Remove(species);
             UpdateIndexFile(existingFileList, localIndexFileName, username, password);
@@ -336,7 +336,7 @@ namespace SelneRo {
                 }
 
                 using (Ping myPing = new Ping()) {
-                    string host = "8.8.8.8"; // Google's public DNS server
+                    string host = Environment.GetEnvironmentVariable("SELNERO_PING_HOST") ?? "8.8.8.8"; // the setting, else Google's public DNS server
                     int timeout = 1000; // 1 second timeout
                     PingReply reply = myPing.Send(host, timeout);
                     if (reply.Status == IPStatus.Success) {
