@@ -38,12 +38,11 @@ public class SheetTests
             weapons = new List<Weapons>
             {
                 new Melee { Name = "Axe", Description = "Heavy", Bonus = 2, Critical = 19, damage = new List<Damage> { Roll(1, 2) }, Type = new List<DAMAGETYPE> { DAMAGETYPE.SLASH } },
-                Gloabal.ModernRanged[1],
+                new Ranged { Name = "Rifle", Range = 300, CompatibleAmmo = { new("Ball", 0, "") { Bonus = 1, damage = new List<Damage> { Roll(2, 1) } }, new("Tracer", 0, "") } },
                 new Thrown { Name = "Dagger", Description = "Light", Range = 30, Bonus = 1, Critical = 20, damage = new List<Damage> { Roll(1, 0) }, Type = new List<DAMAGETYPE> { DAMAGETYPE.PIERCE } },
                 new Explosive { Name = "Grenade", Description = "Frag", ThrowRange = 25, Bonus = 0, Critical = 18, EKRDamage = Roll(3, 1), ECRDamage = Roll(1, 1), EType = Explosive.ExplosiveType.FRAG },
             },
         };
-        Gloabal.ModernAmmo[12].damage = new List<Damage> { Roll(2, 1) };
         character.AddSkill(new Skills("Stealth", Skills.SkillType.Primary, Skills.AttType.AGI));
         character.AddSkill(new Skills("Hide", Skills.SkillType.Secondary, Skills.AttType.AGI));
         character.AddSkill(new Skills("Sneak", Skills.SkillType.Secondary, Skills.AttType.AGI));
@@ -100,7 +99,8 @@ public class SheetTests
 
         Assert.Equal("Melee", F("Range 1"));
         Assert.Equal("1d8", F("Damage 1"));
-        Assert.Equal("Modern Ammo 13", F("Ammunition 2"));
+        Assert.Equal("300", F("Range 2"));
+        Assert.Equal("Ball", F("Ammunition 2"));
         Assert.Equal("2d6", F("Damage 2"));
         Assert.Equal("30", F("Range 3"));
         Assert.Equal("PIERCE", F("Damage Type 3"));
