@@ -1,16 +1,18 @@
 # Sourced by test.sh, or by hand: `source scripts/servers.sh; start_servers` (and stop_servers after).
-# An FTP server (Debian's pyftpdlib, with the user and password FtpUtility sends) and Python's
+# An FTP server (Debian's pyftpdlib, with a test user and password that the settings hand to FtpUtility) and Python's
 # http.server, both on 127.0.0.1 and both serving one folder that holds downloads/; the
 # SELNERO_* settings point FtpUtility at them.
 export SELNERO_SERVER_ROOT="${SELNERO_SERVER_ROOT:-$(mktemp -d)}"
 export SELNERO_FTP_SERVER="ftp://127.0.0.1:2121/downloads/"
 export SELNERO_WEB_SERVER="http://127.0.0.1:8765/downloads"
 export SELNERO_PING_HOST="127.0.0.1"
+export SELNERO_FTP_USER="selnero-test"
+export SELNERO_FTP_PASSWORD="test-only-password"
 
 start_servers() {
     mkdir -p "$SELNERO_SERVER_ROOT/downloads/Species/Backup" "$SELNERO_SERVER_ROOT/downloads/Backgrounds"
     /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -d "$SELNERO_SERVER_ROOT" \
-        -u Administrator -P '<ftp-password>' >"$SELNERO_SERVER_ROOT/ftp.log" 2>&1 &
+        -u "$SELNERO_FTP_USER" -P "$SELNERO_FTP_PASSWORD" >"$SELNERO_SERVER_ROOT/ftp.log" 2>&1 &
     FTP_PID=$!
     python3 -m http.server 8765 --bind 127.0.0.1 --directory "$SELNERO_SERVER_ROOT" >"$SELNERO_SERVER_ROOT/http.log" 2>&1 &
     HTTP_PID=$!

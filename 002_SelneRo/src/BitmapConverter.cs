@@ -24,12 +24,38 @@ public class BitmapConverter : JsonConverter
     public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
     {
         var base64 = (string)reader.Value;
+        if (base64 == null)
+            return null;
         using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64)))
         using (Bitmap loaded = new Bitmap(ms))
         {
             // A Bitmap built from a stream needs that stream kept open; the copy lets both be
             // disposed here.
             return new Bitmap(loaded);
+        }
+    }
+}
+
+/// <summary>
+/// The System.Text.Json form of BitmapConverter: a bitmap is a base64 PNG string.
+/// </summary>
+public class BitmapJsonConverter : System.Text.Json.Serialization.JsonConverter<Bitmap>
+{
+    public override Bitmap Read(ref System.Text.Json.Utf8JsonReader reader, Type typeToConvert, System.Text.Json.JsonSerializerOptions options)
+    {
+        using (MemoryStream ms = new MemoryStream(reader.GetBytesFromBase64()))
+        using (Bitmap loaded = new Bitmap(ms))
+        {
+            return new Bitmap(loaded);
+        }
+    }
+
+    public override void Write(System.Text.Json.Utf8JsonWriter writer, Bitmap value, System.Text.Json.JsonSerializerOptions options)
+    {
+        using (MemoryStream ms = new MemoryStream())
+        {
+            value.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            writer.WriteBase64StringValue(ms.ToArray());
         }
     }
 }

@@ -42,7 +42,7 @@ namespace SelneRo
         }
         public string DamageString()
         {
-            return (string)($"{EKRDamage.GetString() + "/ "}{ECRDamage.GetString() + "/ "}").TrimEnd('/', ' ');
+            return (string)($"{EKRDamage?.GetString() + "/ "}{ECRDamage?.GetString() + "/ "}").Trim('/', ' ');
         }
         public string DamageTypes()
         {

@@ -123,7 +123,8 @@ namespace SelneRo
             {
                 using FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                 using Stream responseStream = response.GetResponseStream();
-                using MemoryStream memoryStream = new MemoryStream();
+                // Not disposed: the image reads from this stream for as long as it lives.
+                MemoryStream memoryStream = new MemoryStream();
                 responseStream.CopyTo(memoryStream);
                 memoryStream.Position = 0; // Reset position before reading
                 return Image.FromStream(memoryStream);
@@ -151,7 +152,8 @@ namespace SelneRo
             {
                 using HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 using Stream responseStream = response.GetResponseStream();
-                using MemoryStream memoryStream = new MemoryStream();
+                // Not disposed: the image reads from this stream for as long as it lives.
+                MemoryStream memoryStream = new MemoryStream();
 
                 responseStream.CopyTo(memoryStream);
                 memoryStream.Position = 0;

@@ -10,14 +10,14 @@ using System.IO.Compression;
 
 namespace SelneRo {
     /// <summary>
-    /// Most requests build their address as ftpServer + "/" + path and use the fixed username and
-    /// password.
+    /// Most requests build their address as ftpServer + "/" + path and use the configured username
+    /// and password.
     /// </summary>
     public static partial class FtpUtility {
         // Define the FTP server and credentials
         private static string ftpServer = Environment.GetEnvironmentVariable("SELNERO_FTP_SERVER") ?? "ftp://203.0.113.10/downloads/";
-        private static string username = "Administrator";
-        private static string password = "<ftp-password>"; 
+        private static string username = Environment.GetEnvironmentVariable("SELNERO_FTP_USER") ?? "Administrator";
+        private static string password = Environment.GetEnvironmentVariable("SELNERO_FTP_PASSWORD") ?? "<ftp-password>";
 
         /// <summary>
         /// Failures are only written to the console and never rethrown, so callers cannot tell

@@ -76,7 +76,7 @@ namespace SelneRo
                     // below covers the " | " separator. For example, "Tough" (5) then "Quick" (5)
                     // gives 5 + 5 + 3 = 13, which is at most 35, so the line becomes "Tough |
                     // Quick".
-                    int temp = 35, holdnum = 0;
+                    int temp = 35, holdnum = 0, freeLine = 0;
                     string holdname = "";
 
 
@@ -120,19 +120,20 @@ namespace SelneRo
 
                         //setting the value in the pdf and going to the next
                         form.GetField(pdfperks[i]).SetValue(holdname);
+                        freeLine = i + 1;
                     }
                     //adding only the first few background perks after the rest of the perks have been allocated
 
-                    for (int i = character.Perks.Count; i < pdfperks.Length; i++)
+                    for (int i = freeLine; i < pdfperks.Length; i++)
                     {
 
-                            if (character.BPerks.Count > i - character.Perks.Count)
+                            if (character.BPerks.Count > i - freeLine)
                             {
-                                holdname = character.BPerks[i - character.Perks.Count].Name;
+                                holdname = character.BPerks[i - freeLine].Name;
                                 //seeing if the perk had a specification of some kind and if it does adding it after the perk name
-                                if (character.BPerks[i - character.Perks.Count].EffTypes.Count > 0)
+                                if (character.BPerks[i - freeLine].EffTypes.Count > 0)
                                 {
-                                    foreach (string temp2 in character.BPerks[i - character.Perks.Count].EffTypes)
+                                    foreach (string temp2 in character.BPerks[i - freeLine].EffTypes)
                                     {
                                         holdname = holdname + " " + temp2 + ",";
                                     }

@@ -23,6 +23,7 @@ namespace SelneRo
         /// still lets enums be read from integers.
         /// </summary>
         private static readonly JsonSerializerOptions options = new JsonSerializerOptions { WriteIndented = true, PropertyNamingPolicy = JsonNamingPolicy.CamelCase, Converters = {
+                new BitmapJsonConverter(),
                 new JsonStringEnumConverter(JsonNamingPolicy.CamelCase, true)
             } };
 

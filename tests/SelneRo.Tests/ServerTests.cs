@@ -15,6 +15,8 @@ public class ServerTests : IDisposable
     private static readonly string Downloads = Path.Combine(Environment.GetEnvironmentVariable("SELNERO_SERVER_ROOT"), "downloads");
     private static readonly string Web = Environment.GetEnvironmentVariable("SELNERO_WEB_SERVER");
     private static readonly string Ftp = Environment.GetEnvironmentVariable("SELNERO_FTP_SERVER");
+    private static readonly string User = Environment.GetEnvironmentVariable("SELNERO_FTP_USER");
+    private static readonly string Password = Environment.GetEnvironmentVariable("SELNERO_FTP_PASSWORD");
     private readonly string local = Directory.CreateTempSubdirectory("selnero-").FullName;
 
     public ServerTests()
@@ -59,10 +61,10 @@ public class ServerTests : IDisposable
         Assert.False(FtpUtility.CheckForUpdates(Local("same.txt", "1.2"), "version.txt"));
         Assert.True(FtpUtility.CheckForUpdates(Local("old.txt", "1.1"), "version.txt"));
 
-        FtpUtility.UploadFileToFtp(Ftp + "direct.txt", "direct", new NetworkCredential("Administrator", "<ftp-password>"));
+        FtpUtility.UploadFileToFtp(Ftp + "direct.txt", "direct", new NetworkCredential(User, Password));
         Assert.Equal("direct", File.ReadAllText(Path.Combine(Downloads, "direct.txt")));
 
-        FtpUtility.UpdateIndexFile(new List<string> { "a.json", "b.json" }, "Index.json", "Administrator", "<ftp-password>");
+        FtpUtility.UpdateIndexFile(new List<string> { "a.json", "b.json" }, "Index.json", User, Password);
         Assert.Equal(new[] { "a.json", "b.json" }, ReadIndex("Index.json"));
 
         FtpUtility.DeleteFile("notes.txt");

@@ -41,6 +41,7 @@ public class SheetTests
                 new Ranged { Name = "Rifle", Range = 300, CompatibleAmmo = { new("Ball", 0, "") { Bonus = 1, damage = new List<Damage> { Roll(2, 1) } }, new("Tracer", 0, "") } },
                 new Thrown { Name = "Dagger", Description = "Light", Range = 30, Bonus = 1, Critical = 20, damage = new List<Damage> { Roll(1, 0) }, Type = new List<DAMAGETYPE> { DAMAGETYPE.PIERCE } },
                 new Explosive { Name = "Grenade", Description = "Frag", ThrowRange = 25, Bonus = 0, Critical = 18, EKRDamage = Roll(3, 1), ECRDamage = Roll(1, 1), EType = Explosive.ExplosiveType.FRAG },
+                new Explosive { Name = "Flash", Description = "Blinds", ThrowRange = 20, ECRDamage = Roll(1, 1), EType = Explosive.ExplosiveType.FLASHBANG },
             },
         };
         character.AddSkill(new Skills("Stealth", Skills.SkillType.Primary, Skills.AttType.AGI));
@@ -81,8 +82,9 @@ public class SheetTests
 
         Assert.Equal("Tough | Quick", F("Perk 1"));
         Assert.Equal("Elemental Fire, | Keen", F("Perk 2"));
-        Assert.Equal("", F("Perk 3"));
-        Assert.Equal("Trickster Cards,", F("Perk 5"));
+        // Background perks follow on the next free line.
+        Assert.Equal("Trickster Cards,", F("Perk 3"));
+        Assert.Equal("", F("Perk 4"));
         Assert.Equal("Greedy", F("Flaw 1"));
         Assert.Equal("Darkvision | Sturdy", F("Species Perk 1"));
         Assert.Equal("Slow", F("Species Flaw 1"));
@@ -106,6 +108,7 @@ public class SheetTests
         Assert.Equal("PIERCE", F("Damage Type 3"));
         Assert.Equal("25", F("Range 4"));
         Assert.Equal("3d6/ 1d6", F("Damage 4"));
+        Assert.Equal("1d6", F("Damage 5"));
 
         Assert.Equal("Gear 8", F("Gear 8"));
         Assert.Equal("Gear 9", F("Gear 10"));

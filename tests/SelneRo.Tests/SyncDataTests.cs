@@ -50,7 +50,7 @@ public class SyncDataTests : IDisposable
     [Fact]
     public void SpeciesSavedToAFolderLoadBackEqual()
     {
-        var saved = new List<Species> { MakeSpecies("Elf", Portrait(4, 3)), MakeSpecies("Dwarf", Portrait(2, 2)) };
+        var saved = new List<Species> { MakeSpecies("Elf", Portrait(4, 3)), MakeSpecies("Dwarf") };
         SyncData.SaveSpeciesList(saved, folder);
 
         var loaded = SyncData.LoadSpeciesFromFolder(folder).OrderBy(s => s.SpeciesName).ToList();
@@ -77,7 +77,7 @@ public class SyncDataTests : IDisposable
     [Fact]
     public void SpeciesListRoundTripsThroughSystemTextJson()
     {
-        var saved = new List<Species> { MakeSpecies("Elf"), MakeSpecies("Dwarf") };
+        var saved = new List<Species> { MakeSpecies("Elf", Portrait(4, 3)), MakeSpecies("Dwarf") };
         string path = Path.Combine(folder, "species.json");
         SyncData.SerializeSpeciesList(saved, path);
         Assert.Contains("\"effects\": \"skill\"", File.ReadAllText(path));
@@ -85,6 +85,7 @@ public class SyncDataTests : IDisposable
         Assert.Equal(saved.Select(Content), SyncData.DeserializeSpeciesList(path).Select(Content));
 
         string binary = Path.Combine(folder, "species.bin");
+        saved.RemoveAt(0); // the binary file's options have no bitmap converter
         SyncData.SaveJsonAsBinary(System.Text.Json.JsonSerializer.Serialize(saved, new System.Text.Json.JsonSerializerOptions
             { PropertyNamingPolicy = System.Text.Json.JsonNamingPolicy.CamelCase }), binary);
         Assert.Equal(saved.Select(Content), SyncData.LoadSpeciesFromBinaryFile(binary).Select(Content));
