@@ -11,14 +11,7 @@ public class BitmapConverter : JsonConverter
 
     public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
     {
-        Bitmap bmp = (Bitmap)value;
-        using (MemoryStream ms = new MemoryStream())
-        {
-            // PNG keeps the pixels exactly; the source file format is not kept.
-            bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-            string base64 = Convert.ToBase64String(ms.ToArray());
-            writer.WriteValue(base64);
-        }
+        writer.WriteValue(ToBase64((Bitmap)value));
     }
 
     public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
@@ -26,6 +19,22 @@ public class BitmapConverter : JsonConverter
         var base64 = (string)reader.Value;
         if (base64 == null)
             return null;
+        return FromBase64(base64);
+    }
+
+    internal static string ToBase64(Bitmap bmp)
+    {
+        using (MemoryStream ms = new MemoryStream())
+        {
+            // PNG keeps the pixels exactly; the source file format is not kept.
+            bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            string base64 = Convert.ToBase64String(ms.ToArray());
+            return base64;
+        }
+    }
+
+    internal static Bitmap FromBase64(string base64)
+    {
         using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64)))
         using (Bitmap loaded = new Bitmap(ms))
         {
@@ -43,19 +52,11 @@ public class BitmapJsonConverter : System.Text.Json.Serialization.JsonConverter<
 {
     public override Bitmap Read(ref System.Text.Json.Utf8JsonReader reader, Type typeToConvert, System.Text.Json.JsonSerializerOptions options)
     {
-        using (MemoryStream ms = new MemoryStream(reader.GetBytesFromBase64()))
-        using (Bitmap loaded = new Bitmap(ms))
-        {
-            return new Bitmap(loaded);
-        }
+        return BitmapConverter.FromBase64(reader.GetString());
     }
 
     public override void Write(System.Text.Json.Utf8JsonWriter writer, Bitmap value, System.Text.Json.JsonSerializerOptions options)
     {
-        using (MemoryStream ms = new MemoryStream())
-        {
-            value.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-            writer.WriteBase64StringValue(ms.ToArray());
-        }
+        writer.WriteStringValue(BitmapConverter.ToBase64(value));
     }
 }
