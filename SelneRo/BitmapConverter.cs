@@ -28,8 +28,7 @@ public class BitmapConverter : JsonConverter
         {
             // PNG keeps the pixels exactly; the source file format is not kept.
             bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-            string base64 = Convert.ToBase64String(ms.ToArray());
-            return base64;
+            return Convert.ToBase64String(ms.ToArray());
         }
     }
 

@@ -301,19 +301,16 @@ public class Character
     /// </summary>
     public int GetPrimarySkillOffset()
     {
-        int total = primaryoffset;
-
         if (Background != null)
             return primaryoffset + (6 - Background.PrimarySkills);
-       return total;
+       return primaryoffset;
     }
     public int GetSecondSkillOffset()
     {
-        int total = SecondaryOffset;
         if (Background != null)
             return SecondaryOffset + (12 - Background.SecondarySkills);
 
-       return total;
+       return SecondaryOffset;
     }
 
     /// <summary>

@@ -21,7 +21,7 @@ namespace SelneRo
         }
         public string EKDamageString()
         {
-            string retval = ""; ;
+            string retval = "";
             if (EKRDamage != null)
             {
                 retval += EKRDamage.GetString() + "/ ";
@@ -42,11 +42,11 @@ namespace SelneRo
         }
         public string DamageString()
         {
-            return (string)($"{EKRDamage?.GetString() + "/ "}{ECRDamage?.GetString() + "/ "}").Trim('/', ' ');
+            return $"{EKRDamage?.GetString() + "/ "}{ECRDamage?.GetString() + "/ "}".Trim('/', ' ');
         }
         public string DamageTypes()
         {
-            return (string)($"{EType.ToString() + "/ "}").TrimEnd('/', ' ');
+            return EType.ToString();
         }
     }
 }

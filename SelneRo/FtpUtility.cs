@@ -370,8 +370,7 @@ namespace SelneRo {
         private static string DownloadIndexFile(string fileUrl) {
             using (var client = new WebClient()) {
                 try {
-                    string fileContent = client.DownloadString(fileUrl);
-                    return fileContent;
+                    return client.DownloadString(fileUrl);
                 } catch (WebException webEx) {
                     Console.WriteLine($"Failed to download file: {webEx.Message}");
                     return null;

@@ -20,7 +20,6 @@ namespace SelneRo
             // The result is inverted: false means the sheet was written, and true means an
             // exception stopped it. A failure to open the finished file is only logged and still
             // returns false.
-            bool hold=false;
             byte[] pdfBytes = ResourcesHelper.GetEmbeddedPdf();
             // The name is fixed, so each call overwrites the same file in the temp folder. It is
             // deleted only on the success path; when an exception escapes, the file stays behind.
@@ -376,61 +375,57 @@ namespace SelneRo
 
                     for (int i = 0; i < character.weapons.Count; i++)
                     {
-                        if (character.weapons[i] is Melee and not Thrown)
+                        if (character.weapons[i] is Melee melee and not Thrown)
                         {
-                            Melee temps = (Melee)character.weapons[i];
-                            form.GetField("Weapon " + (i + 1).ToString()).SetValue(temps.Name);
+                            form.GetField("Weapon " + (i + 1).ToString()).SetValue(melee.Name);
                             // Melee weapons have no range value, so the literal "Melee" is shown.
                             // Melee, thrown and explosive weapons put their Description in the
                             // Ammunition cell.
                             form.GetField("Range " + (i + 1).ToString()).SetValue("Melee");
-                            form.GetField("Attack " + (i + 1).ToString()).SetValue(temps.Bonus.ToString());
-                            form.GetField("Damage " + (i + 1).ToString()).SetValue(temps.DamageString());
-                            form.GetField("Critical " + (i + 1).ToString()).SetValue(temps.Critical.ToString());
-                            form.GetField("Damage Type " + (i + 1).ToString()).SetValue(temps.DamageTypes());
-                            form.GetField("Ammunition " + (i + 1).ToString()).SetValue(temps.Description);
+                            form.GetField("Attack " + (i + 1).ToString()).SetValue(melee.Bonus.ToString());
+                            form.GetField("Damage " + (i + 1).ToString()).SetValue(melee.DamageString());
+                            form.GetField("Critical " + (i + 1).ToString()).SetValue(melee.Critical.ToString());
+                            form.GetField("Damage Type " + (i + 1).ToString()).SetValue(melee.DamageTypes());
+                            form.GetField("Ammunition " + (i + 1).ToString()).SetValue(melee.Description);
 
                         }
-                        else if (character.weapons[i] is Ranged)
+                        else if (character.weapons[i] is Ranged ranged)
                         {
-                            Ranged temps = (Ranged)character.weapons[i];
-                            form.GetField("Weapon " + (i + 1).ToString()).SetValue(temps.Name);
-                            form.GetField("Range " + (i + 1).ToString()).SetValue(temps.Range.ToString());
+                            form.GetField("Weapon " + (i + 1).ToString()).SetValue(ranged.Name);
+                            form.GetField("Range " + (i + 1).ToString()).SetValue(ranged.Range.ToString());
                             // Only the first entry of CompatibleAmmo feeds the attack, damage,
                             // critical, type and ammunition cells, so the list must hold at least
                             // one entry and its order decides what the sheet shows.
                             // InitModernRanged and InitFutureRanged set these lists and must run
                             // before this method for those weapons.
-                            form.GetField("Attack " + (i + 1).ToString()).SetValue(temps.CompatibleAmmo[0].Bonus.ToString());
-                            form.GetField("Damage " + (i + 1).ToString()).SetValue(temps.CompatibleAmmo[0].DamageString());
-                            form.GetField("Critical " + (i + 1).ToString()).SetValue(temps.CompatibleAmmo[0].Critical.ToString());
-                            form.GetField("Damage Type " + (i + 1).ToString()).SetValue(temps.CompatibleAmmo[0].Type.ToString());
-                            form.GetField("Ammunition " + (i + 1).ToString()).SetValue(temps.CompatibleAmmo[0].Name);
+                            form.GetField("Attack " + (i + 1).ToString()).SetValue(ranged.CompatibleAmmo[0].Bonus.ToString());
+                            form.GetField("Damage " + (i + 1).ToString()).SetValue(ranged.CompatibleAmmo[0].DamageString());
+                            form.GetField("Critical " + (i + 1).ToString()).SetValue(ranged.CompatibleAmmo[0].Critical.ToString());
+                            form.GetField("Damage Type " + (i + 1).ToString()).SetValue(ranged.CompatibleAmmo[0].Type.ToString());
+                            form.GetField("Ammunition " + (i + 1).ToString()).SetValue(ranged.CompatibleAmmo[0].Name);
 
 
                         }
-                        else if (character.weapons[i] is Thrown)
+                        else if (character.weapons[i] is Thrown thrown)
                         {
-                            Thrown temps = (Thrown)character.weapons[i];
-                            form.GetField("Weapon " + (i + 1).ToString()).SetValue(temps.Name);
-                            form.GetField("Range " + (i + 1).ToString()).SetValue(temps.Range.ToString());
-                            form.GetField("Attack " + (i + 1).ToString()).SetValue(temps.Bonus.ToString());
-                            form.GetField("Damage " + (i + 1).ToString()).SetValue(temps.DamageString());
-                            form.GetField("Critical " + (i + 1).ToString()).SetValue(temps.Critical.ToString());
-                            form.GetField("Damage Type " + (i + 1).ToString()).SetValue(temps.DamageTypes());
-                            form.GetField("Ammunition " + (i + 1).ToString()).SetValue(temps.Description);
+                            form.GetField("Weapon " + (i + 1).ToString()).SetValue(thrown.Name);
+                            form.GetField("Range " + (i + 1).ToString()).SetValue(thrown.Range.ToString());
+                            form.GetField("Attack " + (i + 1).ToString()).SetValue(thrown.Bonus.ToString());
+                            form.GetField("Damage " + (i + 1).ToString()).SetValue(thrown.DamageString());
+                            form.GetField("Critical " + (i + 1).ToString()).SetValue(thrown.Critical.ToString());
+                            form.GetField("Damage Type " + (i + 1).ToString()).SetValue(thrown.DamageTypes());
+                            form.GetField("Ammunition " + (i + 1).ToString()).SetValue(thrown.Description);
                         }
-                        else if (character.weapons[i] is Explosive)
+                        else if (character.weapons[i] is Explosive explosive)
                         {
-                            Explosive temps = (Explosive)character.weapons[i];
-                            form.GetField("Weapon " + (i + 1).ToString()).SetValue(temps.Name);
+                            form.GetField("Weapon " + (i + 1).ToString()).SetValue(explosive.Name);
                             // Explosives report their throw range in the Range cell.
-                            form.GetField("Range " + (i + 1).ToString()).SetValue(temps.ThrowRange.ToString());
-                            form.GetField("Attack " + (i + 1).ToString()).SetValue(temps.Bonus.ToString());
-                            form.GetField("Damage " + (i + 1).ToString()).SetValue(temps.DamageString());
-                            form.GetField("Critical " + (i + 1).ToString()).SetValue(temps.Critical.ToString());
-                            form.GetField("Damage Type " + (i + 1).ToString()).SetValue(temps.DamageTypes());
-                            form.GetField("Ammunition " + (i + 1).ToString()).SetValue(temps.Description);
+                            form.GetField("Range " + (i + 1).ToString()).SetValue(explosive.ThrowRange.ToString());
+                            form.GetField("Attack " + (i + 1).ToString()).SetValue(explosive.Bonus.ToString());
+                            form.GetField("Damage " + (i + 1).ToString()).SetValue(explosive.DamageString());
+                            form.GetField("Critical " + (i + 1).ToString()).SetValue(explosive.Critical.ToString());
+                            form.GetField("Damage Type " + (i + 1).ToString()).SetValue(explosive.DamageTypes());
+                            form.GetField("Ammunition " + (i + 1).ToString()).SetValue(explosive.Description);
                         }
 
 
@@ -485,15 +480,13 @@ namespace SelneRo
             catch (IOException ex)
             {
                 Console.WriteLine("File is in use by another application. Error: " + ex.Message);
-                hold = true;
-                return hold;
+                return true;
 
             }
             catch (Exception ex)
             {
                 Console.WriteLine("Could not open the PDF file. Error: " + ex.Message);
-                hold = true;
-                return hold;
+                return true;
 
             }
             finally
@@ -503,7 +496,7 @@ namespace SelneRo
                 // including the early returns in the catch blocks.
                 pdfStream?.Dispose();
             }
-            return hold;
+            return false;
         }
 
 

@@ -150,9 +150,7 @@ namespace SelneRo
 
             string jsonString = File.ReadAllText(filePath);
             // A file containing only null returns null.
-            List<Image> imagesAsheet = JsonConvert.DeserializeObject<List<Image>>(jsonString, settings);
-
-            return imagesAsheet;
+            return JsonConvert.DeserializeObject<List<Image>>(jsonString, settings);
         }
 
         /// <summary>
@@ -281,8 +279,7 @@ namespace SelneRo
             string jsonString = File.ReadAllText(filePath);
 
             // Deserialize the JSON string into a list of Species objects
-            List<Species> deserializedSpeciesList = System.Text.Json.JsonSerializer.Deserialize<List<Species>>(jsonString, options);
-            return deserializedSpeciesList;
+            return System.Text.Json.JsonSerializer.Deserialize<List<Species>>(jsonString, options);
         }
         /// <summary>
         /// Downloads only when no file of that name exists locally, so a cached copy is never

@@ -27,8 +27,7 @@ namespace SelneRo
             if (Effects == null)
             {
                 Effects = new List<TraitEffects>();
-                TraitEffects T = new TraitEffects();
-                Effects.Add(T);
+                Effects.Add(new TraitEffects());
             }
             Description = description;
             //Default value for EffTypes
@@ -54,13 +53,12 @@ namespace SelneRo
             // arrive as null.
             Name = name;
             Type = type;
-            List<TraitEffects> E = effects;
+            Effects = effects;
             if (effects == null)
             {
-                E = new List<TraitEffects>();
-                E.Add(new TraitEffects());
+                Effects = new List<TraitEffects>();
+                Effects.Add(new TraitEffects());
             }
-            Effects = E;
 
             //Save Description
             Description = description;
@@ -94,7 +92,6 @@ namespace SelneRo
             int result = 0;
             if(Effects != null)
             {
-                int counter = 0;
                 foreach (TraitEffects t in Effects)
                 {
                     // An entry counts at most once: either its type equals te, or te is SKILL and
@@ -158,8 +155,6 @@ namespace SelneRo
                         }
 
                     }
-                    
-                    counter++;
                 }
 
             }
