@@ -455,32 +455,32 @@ public class Character
     /// </summary>
     public string GetDICE(Skills.AttType att)
     {
-        int type = 0;
+        int score = 0;
         switch (att)
         {
             case SelneRo.Skills.AttType.STR:
-                type = Species.STR + STRoffset + GetTraitValue(TraitEffect.STR);
+                score = Species.STR + STRoffset + GetTraitValue(TraitEffect.STR);
                 break;
             case SelneRo.Skills.AttType.AGI:
-                type = Species.AGI + AGIoffset + GetTraitValue(TraitEffect.AGI);
+                score = Species.AGI + AGIoffset + GetTraitValue(TraitEffect.AGI);
                 break;
             case SelneRo.Skills.AttType.FOR:
-                type = Species.FOR + FORoffset + GetTraitValue(TraitEffect.FOR);
+                score = Species.FOR + FORoffset + GetTraitValue(TraitEffect.FOR);
                 break;
             case SelneRo.Skills.AttType.INT:
-                type = Species.INT + INToffset + GetTraitValue(TraitEffect.INT);
+                score = Species.INT + INToffset + GetTraitValue(TraitEffect.INT);
                 break;
             case SelneRo.Skills.AttType.CNG:
-                type = Species.CNG + CNGoffset + GetTraitValue(TraitEffect.CNG);
+                score = Species.CNG + CNGoffset + GetTraitValue(TraitEffect.CNG);
                 break;
             case SelneRo.Skills.AttType.INS:
-                type = Species.INS + INSoffset + GetTraitValue(TraitEffect.INS);
+                score = Species.INS + INSoffset + GetTraitValue(TraitEffect.INS);
                 break;
             case SelneRo.Skills.AttType.INT_INS:
                 if (Gloabal.GetDICEValue(Species.INS + INSoffset + GetTraitValue(TraitEffect.INS)) > Gloabal.GetDICEValue(Species.INT + INToffset + GetTraitValue(TraitEffect.INT)))
-                    type = Species.INS + INSoffset + GetTraitValue(TraitEffect.INS);
+                    score = Species.INS + INSoffset + GetTraitValue(TraitEffect.INS);
                 else
-                    type = Species.INT + INToffset + GetTraitValue(TraitEffect.INT);
+                    score = Species.INT + INToffset + GetTraitValue(TraitEffect.INT);
 
      
                 break;
@@ -488,9 +488,9 @@ public class Character
         }
         // Scores past the table end clamp to the last entry, so 14 with a 10-entry table gives
         // DICE[9]; negative scores are not clamped.
-        if (type >= Gloabal.DICE.Length)
-            type = Gloabal.DICE.Length - 1;
-        return Gloabal.DICE[type];
+        if (score >= Gloabal.DICE.Length)
+            score = Gloabal.DICE.Length - 1;
+        return Gloabal.DICE[score];
         
     }
 }

@@ -186,10 +186,10 @@ namespace SelneRo
                 if (newSpecies)
                 {
                     string indexPath = $"LocalBackgroundsIndex.json";
-                    string downloadfile = DownloadIndexFile($"{WebServer}/{indexPath}");
-                    var speciesLst = JsonConvert.DeserializeObject<List<string>>(downloadfile);
-                    speciesLst.Add(fileName);
-                    UpdateIndexFile(speciesLst, indexPath, username, password);
+                    string indexContent = DownloadIndexFile($"{WebServer}/{indexPath}");
+                    var existingFileList = JsonConvert.DeserializeObject<List<string>>(indexContent);
+                    existingFileList.Add(fileName);
+                    UpdateIndexFile(existingFileList, indexPath, username, password);
                 }
                 UploadFileToFtp(ftpFilePath, jsonData, username, password);
                 return true;
@@ -212,16 +212,16 @@ namespace SelneRo
             string indexContent = DownloadIndexFile(baseUrl + "/LocalBackgroundsIndex.json");
             List<string> filePaths = JsonConvert.DeserializeObject<List<string>>(indexContent);
 
-            var background = new List<Background>();
+            var backgrounds = new List<Background>();
 
             foreach (var filePath in filePaths)
             {
                 try
                 {
                     string jsonData = DownloadWebFile(baseUrl + "/Backgrounds/" + filePath);
-                    Background bkg = JsonConvert.DeserializeObject<Background>(jsonData, settings);
+                    Background background = JsonConvert.DeserializeObject<Background>(jsonData, settings);
 
-                    background.Add(bkg);
+                    backgrounds.Add(background);
                 }
                 catch (Exception ex)
                 {
@@ -229,7 +229,7 @@ namespace SelneRo
                 }
             }
 
-            return background;
+            return backgrounds;
         }
     }
 }

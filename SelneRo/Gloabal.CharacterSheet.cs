@@ -71,54 +71,54 @@ namespace SelneRo
 
 
 
-                    // temp is the widest a perk line may grow, in characters. The +3 in the loop
+                    // maxLineLength is the widest a perk line may grow, in characters. The +3 in the loop
                     // below covers the " | " separator. For example, "Tough" (5) then "Quick" (5)
                     // gives 5 + 5 + 3 = 13, which is at most 35, so the line becomes "Tough |
                     // Quick".
-                    int temp = 35, holdnum = 0, freeLine = 0;
-                    string holdname = "";
+                    int maxLineLength = 35, perkIndex = 0, freeLine = 0;
+                    string lineText = "";
 
 
                     for (int i = 0; i < pdfperks.Length; i++)
                     {
-                        holdname = "";
+                        lineText = "";
 
                         //at the start if there is no perk then just will exit the loop knowing that you need all empty perks
-                        if (holdnum >= character.Perks.Count)
+                        if (perkIndex >= character.Perks.Count)
                         {
                             // Unused perk lines are set to an empty string, clearing them. The
                             // flaw loops below instead leave surplus fields untouched.
-                            form.GetField(pdfperks[i]).SetValue(holdname);
+                            form.GetField(pdfperks[i]).SetValue(lineText);
 
                             continue;
                         }
                         //setting the first perk
-                        holdname = character.Perks[holdnum].Name;
+                        lineText = character.Perks[perkIndex].Name;
 
                         //seeing if the perk had a specification of some kind and if it does adding it after the perk name
-                        if (character.Perks[holdnum].EffTypes.Count > 0)
+                        if (character.Perks[perkIndex].EffTypes.Count > 0)
                         {
-                            foreach (string temp2 in character.Perks[holdnum].EffTypes)
+                            foreach (string effType in character.Perks[perkIndex].EffTypes)
                             {
                                 // Each specification is appended with a trailing comma, so a perk
                                 // with EffTypes "Fire" and "Ice" reads "Name Fire, Ice,".
-                                holdname = holdname + " " + temp2 + ",";
+                                lineText = lineText + " " + effType + ",";
                             }
                         }
 
-                        //setting up the holdnumber for the next perk being added if there is room for it
-                        holdnum++;
+                        //setting up the perkIndex for the next perk being added if there is room for it
+                        perkIndex++;
 
                         //adding perks till at the end of the list or the length is too long for the pdf field
 
-                        while (holdnum < character.Perks.Count && character.Perks[holdnum].EffTypes.Count == 0 && (holdname.Length + character.Perks[holdnum].Name.Length + 3) <= temp)
+                        while (perkIndex < character.Perks.Count && character.Perks[perkIndex].EffTypes.Count == 0 && (lineText.Length + character.Perks[perkIndex].Name.Length + 3) <= maxLineLength)
                         {
-                            holdname = holdname + " | " + character.Perks[holdnum].Name;
-                            holdnum++;
+                            lineText = lineText + " | " + character.Perks[perkIndex].Name;
+                            perkIndex++;
                         }
 
                         //setting the value in the pdf and going to the next
-                        form.GetField(pdfperks[i]).SetValue(holdname);
+                        form.GetField(pdfperks[i]).SetValue(lineText);
                         freeLine = i + 1;
                     }
                     //adding only the first few background perks after the rest of the perks have been allocated
@@ -128,16 +128,16 @@ namespace SelneRo
 
                             if (character.BPerks.Count > i - freeLine)
                             {
-                                holdname = character.BPerks[i - freeLine].Name;
+                                lineText = character.BPerks[i - freeLine].Name;
                                 //seeing if the perk had a specification of some kind and if it does adding it after the perk name
                                 if (character.BPerks[i - freeLine].EffTypes.Count > 0)
                                 {
-                                    foreach (string temp2 in character.BPerks[i - freeLine].EffTypes)
+                                    foreach (string effType in character.BPerks[i - freeLine].EffTypes)
                                     {
-                                        holdname = holdname + " " + temp2 + ",";
+                                        lineText = lineText + " " + effType + ",";
                                     }
                                 }
-                            form.GetField(pdfperks[i]).SetValue(holdname);
+                            form.GetField(pdfperks[i]).SetValue(lineText);
                             }
 
 
@@ -157,45 +157,45 @@ namespace SelneRo
 
 
 
-                    holdnum = 0;
+                    perkIndex = 0;
                     // Species perks use the same packing and the same 35 character width as the
                     // character perks above.
                     for (int i = 0; i < pdfspecperks.Length; i++)
                     {
-                        holdname = "";
+                        lineText = "";
 
                         //at the start if there is no perk then just will exit the loop knowing that you need all empty perks
-                        if (holdnum >= character.Species.Perks.Count)
+                        if (perkIndex >= character.Species.Perks.Count)
                         {
-                            form.GetField(pdfspecperks[i]).SetValue(holdname);
+                            form.GetField(pdfspecperks[i]).SetValue(lineText);
 
                             continue;
                         }
                         //setting the first perk
-                        holdname = character.Species.Perks[holdnum].Name;
+                        lineText = character.Species.Perks[perkIndex].Name;
 
                         //seeing if the perk had a specification of some kind and if it does adding it after the perk name
-                        if (character.Species.Perks[holdnum].EffTypes.Count > 0)
+                        if (character.Species.Perks[perkIndex].EffTypes.Count > 0)
                         {
-                            foreach (string temp2 in character.Species.Perks[holdnum].EffTypes)
+                            foreach (string effType in character.Species.Perks[perkIndex].EffTypes)
                             {
-                                holdname = holdname + " " + temp2 + ",";
+                                lineText = lineText + " " + effType + ",";
                             }
                         }
 
-                        //setting up the holdnumber for the next perk being added if there is room for it
-                        holdnum++;
+                        //setting up the perkIndex for the next perk being added if there is room for it
+                        perkIndex++;
 
                         //adding perks till at the end of the list or the length is too long for the pdf field
 
-                        while (holdnum < character.Species.Perks.Count && character.Species.Perks[holdnum].EffTypes.Count == 0 && (holdname.Length + character.Species.Perks[holdnum].Name.Length + 3) <= temp)
+                        while (perkIndex < character.Species.Perks.Count && character.Species.Perks[perkIndex].EffTypes.Count == 0 && (lineText.Length + character.Species.Perks[perkIndex].Name.Length + 3) <= maxLineLength)
                         {
-                            holdname = holdname + " | " + character.Species.Perks[holdnum].Name;
-                            holdnum++;
+                            lineText = lineText + " | " + character.Species.Perks[perkIndex].Name;
+                            perkIndex++;
                         }
 
                         //setting the value in the pdf and going to the next
-                        form.GetField(pdfspecperks[i]).SetValue(holdname);
+                        form.GetField(pdfspecperks[i]).SetValue(lineText);
 
                     }
                     //adding all species flaws

@@ -185,29 +185,29 @@ public static partial class Gloabal
     /// die)*2. For example, INS 4 and FOR 3 give (8+6)*2 = 28. A null background adds nothing.
     /// </summary>
     public static int CalculateLP(Species spec,Background back, int INSoffset, int FORoffset){
-        int temp = 0;
+        int lifePoints = 0;
         if(spec.SpeciesName.Equals("Clockwork")){ //clockwork exception
-            temp = 5;
+            lifePoints = 5;
         }else{
-            temp = (GetDICEValue(spec.INS+INSoffset) + GetDICEValue(spec.FOR+FORoffset))*2;
+            lifePoints = (GetDICEValue(spec.INS+INSoffset) + GetDICEValue(spec.FOR+FORoffset))*2;
         }
-        if(back != null) return temp+back.LPValue;
-        else return temp;
+        if(back != null) return lifePoints+back.LPValue;
+        else return lifePoints;
     }
     /// <summary>
     /// Clockwork gets a flat 30, and other species get (STR die + FOR die)*2. For example, STR 6
     /// and FOR 2 give (12+4)*2 = 32, plus SPValue when a background is given.
     /// </summary>
     public static int CalculateSP(Species spec,Background back, int STRoffset, int FORoffset){
-        int temp = 0;
+        int structurePoints = 0;
         //formulate was changed from "(STR + FOR)*2+background.SPvalue + SDC"
         if(spec.SpeciesName.Equals("Clockwork")){ //clockwork exception
-            temp = 30;
+            structurePoints = 30;
         }else{
-            temp = (GetDICEValue(spec.STR+STRoffset) + GetDICEValue(spec.FOR+FORoffset))*2;
+            structurePoints = (GetDICEValue(spec.STR+STRoffset) + GetDICEValue(spec.FOR+FORoffset))*2;
         }
-        if(back != null) return temp+back.SPValue;
-        else return temp;
+        if(back != null) return structurePoints+back.SPValue;
+        else return structurePoints;
     }
     //hands back the appropriate stat value for a stat index
     //2,3,4,6,8,10,12,13,14,15

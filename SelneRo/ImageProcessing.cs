@@ -13,29 +13,29 @@ namespace SelneRo
         /// </summary>
         public static Image ResizeImage(Image image, int maxWidth, int maxHeight)
         {
-            int originalWidth = image.Width;
-            int originalHeight = image.Height;
+            int width = image.Width;
+            int height = image.Height;
 
             // Calculate the scaling factor while preserving the aspect ratio
-            if (originalWidth > maxWidth || originalHeight > maxHeight)
+            if (width > maxWidth || height > maxHeight)
             {
-                double widthRatio = (double)maxWidth / originalWidth;
-                double heightRatio = (double)maxHeight / originalHeight;
+                double widthRatio = (double)maxWidth / width;
+                double heightRatio = (double)maxHeight / height;
                 // The smaller ratio keeps both sides in bounds. Example: 800x400 into 200x200
                 // gives ratios 0.25 and 0.5, so scale 0.25 and a 200x100 result.
                 double scale = Math.Min(widthRatio, heightRatio);
 
-                originalWidth = (int)(image.Width * scale);
-                originalHeight = (int)(image.Height * scale);
+                width = (int)(image.Width * scale);
+                height = (int)(image.Height * scale);
             }
 
-            Bitmap resizedImage = new Bitmap(originalWidth, originalHeight);
+            Bitmap resizedImage = new Bitmap(width, height);
             using (var graphics = Graphics.FromImage(resizedImage))
             {
                 graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
                 graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                graphics.DrawImage(image, 0, 0, originalWidth, originalHeight);
+                graphics.DrawImage(image, 0, 0, width, height);
             }
 
             return resizedImage;

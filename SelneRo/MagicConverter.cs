@@ -22,18 +22,18 @@ public class MagicConverter : JsonConverter
 
     public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
     {
-        var magics = (magic)value;
+        var spell = (magic)value;
         JObject jsonData = new JObject
         {
-            ["Name"] = magics.Name,
-            ["PowerGrade"] = magics.PowerGrade,
-            ["Category"] = JToken.FromObject(magics.Category, serializer),
-            ["Element"] = JToken.FromObject(magics.Element, serializer),
-            ["SubType"] = JToken.FromObject(magics.SubType, serializer),
-            ["Effect"] = magics.Effect,
-            ["Damage"] = magics.Damage,
-            ["Notes"] = magics.Notes,
-            ["Description"] = magics.Description
+            ["Name"] = spell.Name,
+            ["PowerGrade"] = spell.PowerGrade,
+            ["Category"] = JToken.FromObject(spell.Category, serializer),
+            ["Element"] = JToken.FromObject(spell.Element, serializer),
+            ["SubType"] = JToken.FromObject(spell.SubType, serializer),
+            ["Effect"] = spell.Effect,
+            ["Damage"] = spell.Damage,
+            ["Notes"] = spell.Notes,
+            ["Description"] = spell.Description
         };
 
         jsonData.WriteTo(writer);

@@ -22,15 +22,15 @@ namespace SelneRo
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            var skills = (Skills)value;
+            var skill = (Skills)value;
 
             JObject jsonData = new JObject
             {
-                ["Name"] = skills.Name,
-                ["skillType"] = JToken.FromObject(skills.skillType, serializer),
-                ["skillEffect"] = JToken.FromObject(skills.skillEffect, serializer),
-                ["Description"] = skills.Description,
-                ["attType"] = JToken.FromObject(skills.attType, serializer)
+                ["Name"] = skill.Name,
+                ["skillType"] = JToken.FromObject(skill.skillType, serializer),
+                ["skillEffect"] = JToken.FromObject(skill.skillEffect, serializer),
+                ["Description"] = skill.Description,
+                ["attType"] = JToken.FromObject(skill.attType, serializer)
                 
 
             };

@@ -35,7 +35,7 @@ namespace SelneRo
         public static List<Species> LoadSpeciesFromFolder(string folderPath)
         {
 
-            // Create a JsonSerializerSettings object with the CustomConverterGeneric registered
+            // Create a JsonSerializerSettings object with the custom converters registered
             JsonSerializerSettings settings = new JsonSerializerSettings();
             settings.Converters.Add(new BitmapConverter());
             settings.Converters.Add(new TraitsConverter());
@@ -62,7 +62,7 @@ namespace SelneRo
         /// </summary>
         public static List<Background> LoadBackgroundsFromFolder(string folderPath)
         {
-            // Create a JsonSerializerSettings object with the CustomConverterGeneric registered
+            // Create a JsonSerializerSettings object with the custom converters registered
             JsonSerializerSettings settings = new JsonSerializerSettings();
             settings.Converters.Add(new BitmapConverter());
             settings.Converters.Add(new TraitsConverter());
@@ -169,7 +169,7 @@ namespace SelneRo
         /// </summary>
         public static void SaveSpeciesList(List<Species> speciesList, string folderPath)
         {
-            // Create JSON settings with the CustomConverterGeneric registered
+            // Create JSON settings with the custom converters registered
             JsonSerializerSettings settings = new JsonSerializerSettings();
             settings.Converters.Add(new BitmapConverter());
             settings.Converters.Add(new TraitsConverter());
@@ -192,7 +192,7 @@ namespace SelneRo
         /// </summary>
         public static void SaveBackgroundList(List<Background> BackList, string folderPath)
         {
-            // Create JSON settings with the CustomConverterGeneric registered
+            // Create JSON settings with the custom converters registered
             JsonSerializerSettings settings = new JsonSerializerSettings();
             settings.Converters.Add(new BitmapConverter());
             settings.Converters.Add(new TraitsConverter());
